@@ -51,7 +51,7 @@ namespace LLK.Tests
             foreach (IGrouping<string, Image> picture in TilesByPicture(page))
             {
                 Assert.StartsWith("ms-appx:///Images/", picture.Key);
-                Assert.True(File.Exists(Path.Combine(AppContext.BaseDirectory, "Images", picture.Key.Substring(18))));
+                Assert.True(File.Exists(Path.Combine(AppContext.BaseDirectory, "Images", Path.GetFileName(picture.Key))));
                 Assert.Equal(0, picture.Count() % 2);
             }
         }
