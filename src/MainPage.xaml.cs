@@ -62,14 +62,14 @@ namespace LLK
                     lsPathList.Add(imagepath);     //获取路径表  表意：适用于2种方式访问此包内容的资源URI。一种是不包含PackageFullName字符串，另一种是包含。
                 }    //加载图片至集合中
                 List<string> lsImageList = new List<string>(); //图片分配列表
+                Random random = new Random();
                 // 100 cells need 50 pairs, and each chosen path is added twice so every picture
                 // lands on an even number of tiles.
                 for (int i = 0; i < rows * clos / 2; i++)
                 {
-                    // A new Random is seeded per pair from i plus the current millisecond; nearby
-                    // seeds give different picks, so each pair may repeat a picture used by
+                    // One Random serves the whole deal, so each pair may repeat a picture used by
                     // another pair.
-                    int num = new Random(i + DateTime.Now.Millisecond).Next(lsPathList.Count);
+                    int num = random.Next(lsPathList.Count);
                     lsImageList.Add(lsPathList[num]);     //随机选择图片加载进图片分配列表
                     lsImageList.Add(lsPathList[num]);     //两次加载 因为游戏需要
                 }
@@ -81,9 +81,7 @@ namespace LLK
                         // Names join i and j as text, e.g. 1 and 10 or 11 and 0 would both give
                         // "110"; with 10×10 every pair of digits is unique.
                         image.Name = i.ToString() + j.ToString();
-                        // Next(Count-1) never returns the last index, so the final entry of the
-                        // list is never drawn until one item remains, where Next(0) returns 0.
-                        int num = new Random(i + j + DateTime.Now.Millisecond).Next(lsImageList.Count-1);
+                        int num = random.Next(lsImageList.Count);
                         BitmapImage imgpath = new BitmapImage(new Uri(lsImageList[num]));
                         // Removing the used entry keeps the list length equal to the cells still
                         // to fill, so every path added above is placed exactly once.

@@ -57,6 +57,17 @@ namespace LLK.Tests
         }
 
         [Fact]
+        public void EachDealPlacesThePicturesAfresh()
+        {
+            HashSet<string> boards = new HashSet<string>();
+            for (int deal = 0; deal < 200; deal++)
+            {
+                Grid board = (Grid)Launch().FindName("llk");
+                Assert.True(boards.Add(string.Join(",", board.Children.Cast<Image>().Select(tile => ((BitmapImage)tile.Source).UriSource))));
+            }
+        }
+
+        [Fact]
         public void TappingTwoTilesWithTheSamePictureClearsThem()
         {
             MainPage page = Launch();
