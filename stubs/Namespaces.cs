@@ -8,13 +8,6 @@ namespace Windows.Foundation.Collections
     }
 }
 
-namespace Windows.Networking.PushNotifications
-{
-    public sealed class PushNotificationChannel
-    {
-    }
-}
-
 namespace Windows.UI.Xaml.Controls.Primitives
 {
     public sealed class Popup
@@ -32,13 +25,6 @@ namespace Windows.UI.Xaml.Data
 namespace Windows.UI.Xaml.Media.Animation
 {
     public sealed class Storyboard
-    {
-    }
-}
-
-namespace Windows.UI.Xaml.Markup
-{
-    public sealed class XamlReader
     {
     }
 }
