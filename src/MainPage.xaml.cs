@@ -23,7 +23,7 @@ namespace LLK
     {
         private int clos=10;   //列数
         private int rows=10;   //行数
-        private Windows.UI.Xaml.Controls.Image ClickImg = new Windows.UI.Xaml.Controls.Image();
+        private Image ClickImg = new Image();
 
         public MainPage()
         {
@@ -95,7 +95,7 @@ namespace LLK
 
         private void img_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            Windows.UI.Xaml.Controls.Image img = sender as Windows.UI.Xaml.Controls.Image;
+            Image img = sender as Image;
             // ClickImg starts as an empty Image with no Source, which marks that no first tile is
             // held.
             if(ClickImg.Source==null)
@@ -109,7 +109,7 @@ namespace LLK
                 ClickImg.Visibility = Visibility.Collapsed;    //消除图片
                 img.Visibility = Visibility.Collapsed;
                 // A fresh empty Image resets the selection for the next pair.
-                ClickImg = new Windows.UI.Xaml.Controls.Image();    //置空
+                ClickImg = new Image();    //置空
                 // A count that would reach zero means this pair was the last one, so the board is
                 // cleared.
                 if (Convert.ToInt32(txtLeaves.Text) - 2 > 0)
