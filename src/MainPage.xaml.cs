@@ -21,7 +21,7 @@ namespace LLK
     /// </summary>
     public sealed partial class MainPage : Page
     {
-        private int clos=10;   //列数
+        private int cols=10;   //列数
         private int rows=10;   //行数
         private Image ClickImg = new Image();
 
@@ -39,7 +39,7 @@ namespace LLK
         {
             if (e.NavigationMode == NavigationMode.New)  //方法只执行一次
             {
-                for (int i = 0; i < clos; i++)
+                for (int i = 0; i < cols; i++)
                 {
                     llk.ColumnDefinitions.Add(new ColumnDefinition());
                 }
@@ -47,7 +47,7 @@ namespace LLK
                 {
                     llk.RowDefinitions.Add(new RowDefinition());
                 }    //绘制表格
-                txtLeaves.Text = (clos * rows).ToString();
+                txtLeaves.Text = (cols * rows).ToString();
 
                 StorageFolder PackageLocation = Package.Current.InstalledLocation;
                 StorageFolder ImageFolder = await PackageLocation.GetFolderAsync("Images");
@@ -62,7 +62,7 @@ namespace LLK
                 Random random = new Random();
                 // 100 cells need 50 pairs, and each chosen path is added twice so every picture
                 // lands on an even number of tiles.
-                for (int i = 0; i < rows * clos / 2; i++)
+                for (int i = 0; i < rows * cols / 2; i++)
                 {
                     // One Random serves the whole deal, so each pair may repeat a picture used by
                     // another pair.
@@ -72,7 +72,7 @@ namespace LLK
                 }
                 for (int i = 0; i < rows; i++)
                 {
-                    for (int j = 0; j < clos; j++)
+                    for (int j = 0; j < cols; j++)
                     {
                         Image image = new Image();
                         // Names join i and j as text, e.g. 1 and 10 or 11 and 0 would both give
